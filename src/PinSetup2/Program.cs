@@ -1,0 +1,11 @@
+namespace PinSetup2
+{
+    using System;
+    using System.Windows.Forms;
+
+    public static class Program
+    {
+        [STAThread]
+        public static void Main() => Application.Run(new Form2());
+    }
+}
