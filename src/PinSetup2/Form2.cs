@@ -3,12 +3,43 @@ namespace PinSetup2
     using System;
     using System.ComponentModel;
     using System.Drawing;
+    using System.Text;
     using System.Windows.Forms;
 
     public partial class Form2 : Form
     {
         public Form2() => this.InitializeComponent();
-        public void OnSearch(object? sender, EventArgs e) { }
+        public void OnSearch(object? sender, EventArgs e)
+        {
+            string text = this.textBox1.Text.Trim();
+            CheckBox[] boxes = { this.checkBoxMux1, this.checkBoxMux2, this.checkBoxMux3, this.checkBoxMux4, this.checkBoxMux5 };
+            StringBuilder found = new StringBuilder();
+            for (int mux = 0; mux < boxes.Length; mux++)
+            {
+                if (!boxes[mux].Checked)
+                {
+                    continue;
+                }
+                muxstruct[] table = this.muxTables[mux];
+                for (int i = 0; i < table.Length; i++)
+                {
+                    bool match = text.EndsWith("*")
+                        ? table[i].PinName.StartsWith(text.Substring(0, text.Length - 1), StringComparison.OrdinalIgnoreCase)
+                        : string.Equals(table[i].PinName, text, StringComparison.OrdinalIgnoreCase);
+                    if (!match)
+                    {
+                        continue;
+                    }
+                    if (!this.radioButtonSearch.Checked)
+                    {
+                        table[i].IsEnabled = this.radioButtonCheck.Checked;
+                    }
+                    found.AppendLine($"{boxes[mux].Text}  {table[i].PinName}  {table[i].Device}  {table[i].RegNum}  {table[i].Location}  {table[i].Value}  {(table[i].IsEnabled ? "checked" : "unchecked")}");
+                }
+            }
+            MessageBox.Show(this, found.Length > 0 ? found.ToString() : $"No pin matches \"{text}\".", this.Text);
+        }
+
         private void OnCheck(object? sender, EventArgs e)
         {
         }
@@ -164,6 +195,9 @@ namespace PinSetup2
         }
 
         public IContainer? components;
+
+        /// <summary>The pin tables of Mux1 to Mux5, in that order.</summary>
+        public muxstruct[][] muxTables;
 
         public TextBox textBox1;
 
